@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class DestroyObject : MonoBehaviour
+{
+    public DestroyObject()
+    {
+    }
+    /// <summary>
+    /// Removes the whole GameObject, not just this component.
+    /// </summary>
+    public void DestroyEvent()
+    {
+        Destroy(this.gameObject);
+    }
+}

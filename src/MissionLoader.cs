@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class MissionLoader : MonoBehaviour
+{
+    public GameObject[] Mission;
+    public MissionLoader()
+    {
+    }
+    /// <summary>
+    /// LS is used directly as an index, so it must be below Mission.Length.
+    /// </summary>
+    void Start()
+    {
+        Mission[PlayerPrefs.GetInt("LS")].SetActive(true);
+    }
+}

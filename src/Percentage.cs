@@ -1,0 +1,24 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class Percentage : MonoBehaviour
+{
+    public Percentage()
+    {
+    }
+    Text PercentageText;
+
+    void Start()
+    {
+        PercentageText = GetComponent<Text>();
+    }
+
+    /// <summary>
+    /// Takes a 0–1 fraction. 0.456 shows as "46%". Calling this before Start runs leaves
+    /// PercentageText null.
+    /// </summary>
+    public void textUpdate(float value)
+    {
+        PercentageText.text = Mathf.RoundToInt(value * 100) + "%";
+    }
+}
