@@ -29,8 +29,6 @@ public class GameManager : MonoBehaviour
         setPopUpValue();
         Spawn();
       
-        // Read before the defaults below, so on a first run this shows 0 rather than 300.
-        Updatedollar.text = PlayerPrefs.GetInt("DL").ToString();
         if(!PlayerPrefs.HasKey("DL"))
         {
             PlayerPrefs.SetInt("DL", 300);
@@ -39,6 +37,7 @@ public class GameManager : MonoBehaviour
         {
             PlayerPrefs.SetInt("CW", 100);
         }
+        Updatedollar.text = PlayerPrefs.GetInt("DL").ToString();
     }
 
     // Update is called once per frame
