@@ -70,19 +70,21 @@ public static class Host
 
     static void Show()
     {
-        var now = Engine.objects.ToDictionary(o => o, o => o.activeSelf);
-        foreach (var (obj, was) in shown)
-            if (was && !(now.TryGetValue(obj, out bool on) && on))
-                Console.WriteLine("-" + obj.name);
-        foreach (var (obj, on) in now)
-            if (on && !(shown.TryGetValue(obj, out bool was) && was))
-                Console.WriteLine("+" + obj.name);
-        foreach (var text in Texts())
-            if (!texts.TryGetValue(text, out string before) || before != text.text)
-                Console.WriteLine(text.gameObject.name + ": " + text.text);
-        if (Time.timeScale != timeScale)
-            Console.WriteLine("timeScale " + Time.timeScale);
+        var shownBefore = shown;
+        var textsBefore = texts;
+        float timeScaleBefore = timeScale;
         Remember();
+        foreach (var (obj, was) in shownBefore)
+            if (was && !(shown.TryGetValue(obj, out bool on) && on))
+                Console.WriteLine("-" + obj.name);
+        foreach (var (obj, on) in shown)
+            if (on && !(shownBefore.TryGetValue(obj, out bool was) && was))
+                Console.WriteLine("+" + obj.name);
+        foreach (var (text, now) in texts)
+            if (!textsBefore.TryGetValue(text, out string before) || before != now)
+                Console.WriteLine(text.gameObject.name + ": " + now);
+        if (timeScale != timeScaleBefore)
+            Console.WriteLine("timeScale " + timeScale);
     }
 
     /// <summary>What is on screen now becomes what the next line's changes are measured from.</summary>
