@@ -87,9 +87,10 @@ public class FieldsSlider : MonoBehaviour
             }
             else
             {
-                // Resets the field count, and unlocks the next level in "OL" only when the current
-                // level is the highest one unlocked.
+                // Resets the field count and progress, and unlocks the next level in "OL" only when
+                // the current level is the highest one unlocked.
                 PlayerPrefs.SetInt("FC", 0);
+                CurrentHealth = 0;
                 if (PlayerPrefs.GetInt("LS") == PlayerPrefs.GetInt("OL"))
                 {
                     PlayerPrefs.SetInt("OL", PlayerPrefs.GetInt("LS")+1);

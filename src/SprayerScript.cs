@@ -6,8 +6,8 @@ public class SprayerScript : MonoBehaviour
     {
     }
     /// <summary>
-    /// The game pauses here until the info popup is handled. Each "Player" block below turns off
-    /// its own guide arrow.
+    /// The game pauses here until the info popup is handled. Each "Player" block below runs on its
+    /// own level, LS 6, 7 or 8, and turns off that level's guide arrow.
     /// </summary>
     private void OnTriggerEnter(Collider other)
     {
@@ -33,16 +33,14 @@ public class SprayerScript : MonoBehaviour
             Destroy(this.gameObject);
 
         }
-        if (other.tag == "Player")
+        if (other.tag == "Player" && PlayerPrefs.GetInt("LS") == 6)
         {
             Time.timeScale = 0;
             GameController.gc.arrow[1].SetActive(false);
             GameController.gc.InfoPopUp.SetActive(true);
-            // Only LS 6, 7 and 8 have text. Any other level keeps whatever text the panel already
-            // shows.
             if (PlayerPrefs.GetInt("LS") == 6)
             {
-                GameController.gc.FillFieldPanelTxt.text = " Click On Start to Sow Seeds In The Field";
+                GameController.gc.FillFieldPanelTxt.text = "Click On Start to Sow Seeds In The Field";
             }
             if (PlayerPrefs.GetInt("LS") == 7)
             {
@@ -54,7 +52,7 @@ public class SprayerScript : MonoBehaviour
             }
             Destroy(this.gameObject);
         }
-        if (other.tag == "Player")
+        if (other.tag == "Player" && PlayerPrefs.GetInt("LS") == 7)
         {
             Time.timeScale = 0;
             GameController.gc.arrow[2].SetActive(false);
@@ -73,7 +71,7 @@ public class SprayerScript : MonoBehaviour
             }
             Destroy(this.gameObject);
         }
-        if (other.tag == "Player")
+        if (other.tag == "Player" && PlayerPrefs.GetInt("LS") == 8)
         {
             // Needs at least seven entries in gc.arrow, because index 6 is used.
             GameController.gc.arrow[6].SetActive(false);

@@ -148,7 +148,9 @@ public class JobTests
         }
         Assert.Equal(5, PlayerPrefs.GetInt("OL"));
         Assert.True(Shown("Clip3"));
-        Lines("wait 14.8");
+        Lines("FieldsSlider DealDamge 1");
+        Assert.False(Shown("MassagePopup"));
+        Lines("wait 14.7");
         Assert.False(Shown("successlevelpanel"));
         Lines("wait 0.2");
         Assert.True(Shown("successlevelpanel"));

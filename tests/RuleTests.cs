@@ -113,14 +113,18 @@ public class RuleTests
     }
 
     [Theory]
-    [InlineData(6, "Click On Start to Sow Seeds In The Field")]
-    [InlineData(7, "Click On Start to Water The Field")]
-    [InlineData(8, "Click On Start to Spray In All Field")]
-    public void SprayerZone_TextPerLevel(int level, string text)
+    [InlineData(6, "Click On Start to Sow Seeds In The Field", 1)]
+    [InlineData(7, "Click On Start to Water The Field", 2)]
+    [InlineData(8, "Click On Start to Spray In All Field", 3)]
+    public void SprayerZone_TextAndArrowPerLevel(int level, string text, int arrow)
     {
         Level(level);
+        foreach (var guide in GameController.gc.arrow)
+            guide.SetActive(true);
         Lines("GameManager hidePopUp", "SprayerScript OnTriggerEnter Player");
         Assert.Equal(text, Text("FillFieldPanelTxt"));
+        for (int i = 1; i <= 3; i++)
+            Assert.Equal(i != arrow, Shown("GuideArrow" + i));
         Assert.True(Shown("InfoPopUp"));
         Assert.Equal(0, Time.timeScale);
         Assert.Null(Obj("SprayerScript"));
