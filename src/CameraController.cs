@@ -4,9 +4,6 @@ public class CameraController : MonoBehaviour
 {
 
     public GameObject target;
-    public CameraController()
-    {
-    }
     // Use this for initialization
     void Start()
     {

@@ -2,9 +2,6 @@ using UnityEngine;
 
 public class DestroyObject : MonoBehaviour
 {
-    public DestroyObject()
-    {
-    }
     /// <summary>
     /// Removes the whole GameObject, not just this component.
     /// </summary>

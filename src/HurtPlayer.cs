@@ -3,9 +3,6 @@ using UnityEngine;
 public class HurtPlayer : MonoBehaviour
 {
     PlayerController thePlayer;
-    public HurtPlayer()
-    {
-    }
     // Use this for initialization
     void Start()
     {

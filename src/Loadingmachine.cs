@@ -5,9 +5,6 @@ using UnityEngine;
 /// </summary>
 public class Loadingmachine : MonoBehaviour
 {
-    public Loadingmachine()
-    {
-    }
     public void OnTriggerEnter(Collider other)
     {
         if (other.tag == "harvesterField")

@@ -4,9 +4,6 @@ public class MineController : MonoBehaviour
 {
 
     public GameObject explosion;
-    public MineController()
-    {
-    }
     // Use this for initialization
     void Start()
     {

@@ -3,9 +3,6 @@ using UnityEngine;
 public class MissionLoader : MonoBehaviour
 {
     public GameObject[] Mission;
-    public MissionLoader()
-    {
-    }
     /// <summary>
     /// LS is used directly as an index, so it must be below Mission.Length.
     /// </summary>

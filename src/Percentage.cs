@@ -3,9 +3,6 @@ using UnityEngine.UI;
 
 public class Percentage : MonoBehaviour
 {
-    public Percentage()
-    {
-    }
     Text PercentageText;
 
     void Start()

@@ -2,9 +2,6 @@ using UnityEngine;
 
 public class PickerUpDown : MonoBehaviour
 {
-    public PickerUpDown()
-    {
-    }
     Animator anim;
     public GameObject cube;
     void Start()

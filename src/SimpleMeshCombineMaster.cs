@@ -8,8 +8,4 @@ public class SimpleMeshCombineMaster : MonoBehaviour
 {
 
     public bool generateLightmapUV = false;
-
-    public SimpleMeshCombineMaster()
-    {
-    }
 }

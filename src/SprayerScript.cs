@@ -2,9 +2,6 @@ using UnityEngine;
 
 public class SprayerScript : MonoBehaviour
 {
-    public SprayerScript()
-    {
-    }
     /// <summary>
     /// The game pauses here until the info popup is handled. Each "Player" block below runs on its
     /// own level, LS 6, 7 or 8, and turns off that level's guide arrow.

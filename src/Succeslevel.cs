@@ -3,9 +3,6 @@ using UnityEngine;
 public class Succeslevel : MonoBehaviour
 {
     public GameObject successlevelpanel;
-    public Succeslevel()
-    {
-    }
     // Use this for initialization
     void Start()
     {

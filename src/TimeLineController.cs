@@ -6,9 +6,6 @@ public class TimeLineController : MonoBehaviour
     public PlayableDirector[] playableDirectors;
     public static TimeLineController timeline;
     public GameObject[] clip;
-    public TimeLineController()
-    {
-    }
     /// <summary>
     /// The static reference exists only after Start runs. clip[i] and playableDirectors[i] are
     /// paired by index.

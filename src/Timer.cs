@@ -17,10 +17,6 @@ public class Timer : MonoBehaviour
     public GameObject GameoverDia;
     private bool check = true;
 
-    public Timer()
-    {
-    }
-
     void Awake()
     {
 

@@ -9,9 +9,6 @@ public class TirgerShow : MonoBehaviour
 
     public GameObject infopanel;
 
-    public TirgerShow()
-    {
-    }
     // Use this for initialization
     void Start()
     {
