@@ -68,9 +68,7 @@ public class GameManager : MonoBehaviour
     public void NextLevel()
     {
        
-        int next = PlayerPrefs.GetInt("LS");
-        next = next + 1;
-        PlayerPrefs.SetInt("LS", next);
+        PlayerPrefs.SetInt("LS", PlayerPrefs.GetInt("LS") + 1);
         LoadingScreenControl.load.LoadScreenExample(1);
 
 
@@ -376,9 +374,7 @@ public class GameManager : MonoBehaviour
     /// least three entries.
     /// </summary>
     public void CustomAdz() {
-        float randomValue = Random.Range(0f, 2f);
-        int x = Mathf.RoundToInt(randomValue);
-        Adz[x].SetActive(true);
+        Adz[Mathf.RoundToInt(Random.Range(0f, 2f))].SetActive(true);
     }
 
 }

@@ -50,7 +50,7 @@ public class LevelLoad : MonoBehaviour
         print("Clicked :" + id);
         PlayerPrefs.SetInt("LS", id);
         print("level selected LS " + PlayerPrefs.GetInt("LS"));
-        LoadingScreenControl.load.LoadScreenExample((1));
+        LoadingScreenControl.load.LoadScreenExample(1);
 
 
 

@@ -94,8 +94,7 @@ public class Timer : MonoBehaviour
         // 125.7 seconds gives minutes 2 and seconds 5, shown as "2:05".
         int minutes = Mathf.FloorToInt(countdownTime / 60);
         int seconds = Mathf.FloorToInt(countdownTime - minutes * 60);
-        string Gametimer = string.Format("{0:0}:{1:00}", minutes, seconds);
-        TimerText.text = Gametimer;
+        TimerText.text = string.Format("{0:0}:{1:00}", minutes, seconds);
         // Ends below 1 rather than at 0, so it stops while the display already reads 0:00.
         if (countdownTime < 1)
         {
